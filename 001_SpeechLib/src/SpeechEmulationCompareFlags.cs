@@ -1,0 +1,7 @@
+namespace SpeechLib
+{
+    public enum SpeechEmulationCompareFlags
+    {
+        SECFDefault = 196609
+    }
+}

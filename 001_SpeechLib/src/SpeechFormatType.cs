@@ -1,0 +1,6 @@
+namespace SpeechLib
+{
+    public enum SpeechFormatType
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace SpeechLib
+{
+    public enum SpeechVoiceSpeakFlags
+    {
+        SVSFlagsAsync = 1
+    }
+}
