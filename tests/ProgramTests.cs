@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Threading.Tasks;
 using Xunit;
 
 namespace GoodMorning.Tests
@@ -11,7 +12,7 @@ namespace GoodMorning.Tests
     public class ProgramTests
     {
         [Fact]
-        public void GreetsOnN5OnAndReadsTheFirstTenHeadlines()
+        public async Task GreetsOnN5OnAndReadsTheFirstTenHeadlines()
         {
             string folder = Directory.CreateTempSubdirectory().FullName;
             string[] titles = Enumerable.Range(1, 12).Select(n => "Headline " + n).ToArray();
@@ -40,7 +41,7 @@ namespace GoodMorning.Tests
                 var reading = program.StandardOutput.ReadToEndAsync();
                 if (!program.WaitForExit(60000))
                     program.Kill(true);
-                output = reading.Result;
+                output = await reading;
                 exitCode = program.ExitCode;
             }
             Directory.Delete(folder, true);
