@@ -15,9 +15,9 @@ namespace GoodMorning.Tests
                 .ToArray();
 
         [Fact]
-        public void Recognizer2DeclaresTheDispatchMembersUnderTheSameDispIds()
+        public void Recognizer2DeclaresTheRecognizerMembersUnderTheSameDispIds()
         {
-            var members = DispatchMembers(typeof(ISpeechRecognizerDispatch));
+            var members = DispatchMembers(typeof(ISpeechRecognizer));
             Assert.Equal(35, members.Length);
             Assert.Equal(members, DispatchMembers(typeof(ISpeechRecognizer2)));
         }

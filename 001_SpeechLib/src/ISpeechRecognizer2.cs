@@ -11,7 +11,7 @@ namespace SpeechLib
     [ComImport]
     [Guid("A0D1829E-B59B-4A45-A7BD-199C0B82E01A")]
     [TypeLibType(4160)]
-    public interface ISpeechRecognizer2 : ISpeechRecognizerDispatch
+    public interface ISpeechRecognizer2 : ISpeechRecognizer
     {
         [DispId(1)]
         SpObjectToken Recognizer

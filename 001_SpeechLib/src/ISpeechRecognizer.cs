@@ -11,7 +11,7 @@ namespace SpeechLib
     [ComImport]
     [Guid("14C22BE4-FF00-417F-A249-B1052A0FCF02")]
     [TypeLibType(4176)]
-    public interface ISpeechRecognizerDispatch
+    public interface ISpeechRecognizer
     {
         [DispId(1)]
         SpObjectToken Recognizer
