@@ -30,11 +30,11 @@ namespace GoodMorning
             // before the feed is fetched.
             Voice.WaitUntilDone(2500);
 
-            Uri uriCNN = new Uri("http://www.engadget.com/rss.xml");
-            RssChannel rssCNN = new RssChannel(uriCNN);
+            Uri uriEngadget = new Uri("http://www.engadget.com/rss.xml");
+            RssChannel rssEngadget = new RssChannel(uriEngadget);
 
             int i = 0;
-            foreach (RssItem rssItem in rssCNN.Items)
+            foreach (RssItem rssItem in rssEngadget.Items)
             {
                 Console.WriteLine(rssItem.Title);
                 Voice.Speak(rssItem.Title, speakFlags);
